@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Camera_Shack : MonoBehaviour
+{
+	public Transform Cam;
+	public static float Shake;
+	public float BringDownTimer = 1;
+	public static float ShakeAmount = 0.1f;
+
+	public void Update () {
+
+	         // Shake is static, so every instance and Blast_Timer share one value.
+	         if (Shake < 0){
+	 	 	 Shake = 0;
+	 	 }
+
+	         if (Shake > 0){
+
+	             	Cam.transform.localPosition = Random.insideUnitCircle * ShakeAmount;
+	               // With BringDownTimer 1, a Shake of 20 lasts about 20 seconds.
+	               Shake -= Time.deltaTime * BringDownTimer;
+
+	         }
+
+	         else {
+	             Shake = 0;
+	         	}
+	     }
+}
