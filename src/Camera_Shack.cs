@@ -6,6 +6,11 @@ public class Camera_Shack : MonoBehaviour
 	public static float Shake;
 	public float BringDownTimer = 1;
 	public static float ShakeAmount = 0.1f;
+	Vector3 origin;
+
+	public void Start () {
+		origin = Cam.localPosition;
+	}
 
 	public void Update () {
 
@@ -16,7 +21,7 @@ public class Camera_Shack : MonoBehaviour
 
 	         if (Shake > 0){
 
-	             	Cam.transform.localPosition = Random.insideUnitCircle * ShakeAmount;
+	             	Cam.transform.localPosition = origin + (Vector3)Random.insideUnitCircle * ShakeAmount;
 	               // With BringDownTimer 1, a Shake of 20 lasts about 20 seconds.
 	               Shake -= Time.deltaTime * BringDownTimer;
 
@@ -24,6 +29,7 @@ public class Camera_Shack : MonoBehaviour
 
 	         else {
 	             Shake = 0;
+	             Cam.transform.localPosition = origin;
 	         	}
 	     }
 }

@@ -1,7 +1,7 @@
 // Stands in for the Unity engine: what src/ and the example call; prints what it would play or show.
+global using System.Numerics;
 using System;
 using System.Collections.Generic;
-using System.Numerics;
 using System.Reflection;
 
 namespace UnityEngine
@@ -78,7 +78,7 @@ namespace UnityEngine
 	public class Collider : Component { }
 	public class GUIText : Component { public string text; }
 	public class Renderer : Component { public bool enabled = true; }
-	public class Transform : Component { public Vector2 localPosition; }
+	public class Transform : Component { public Vector3 localPosition; }
 
 	public class Camera : Component { public bool enabled = true; public float fieldOfView = 60; }
 
@@ -102,10 +102,10 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		public static Vector2 insideUnitCircle {
+		public static Vector3 insideUnitCircle {
 			get {
 				float angle = System.Random.Shared.NextSingle () * 2 * MathF.PI;
-				return new Vector2 (MathF.Cos (angle), MathF.Sin (angle)) * MathF.Sqrt (System.Random.Shared.NextSingle ());
+				return new Vector3 (MathF.Cos (angle), MathF.Sin (angle), 0) * MathF.Sqrt (System.Random.Shared.NextSingle ());
 			}
 		}
 	}
