@@ -21,8 +21,7 @@ public class Trigger : MonoBehaviour
 			// the one that entered.
 			Destroy(GameObject.Find("Player")); //destroy player
 
-			GameObject target = bridge2;
-				target.animation.Play("bridge2");
+			bridge2.animation.Play("bridge2");
 
 			secondCamera.enabled = true; //enable second camera for cut scene
 			 // These targets are looked up by name and must each have a React method, or
